@@ -11,30 +11,6 @@ using System.Linq;
 public partial class FranklinTraceyStory : Script
 {
     /// <summary>
-    /// Values are used as keys in textDb and listDb. English is the fallback for every lookup, so
-    /// every entry needs an English text.
-    /// </summary>
-    public enum Language
-    {
-        English,
-        Chinese,
-        French,
-        Marathi,
-        Indonesian,
-        Japanese,
-        Bengali
-    }
-
-    /// <summary>
-    /// Controller mode switches the yes/no prompt from the Y/N keys to Right/Left.
-    /// </summary>
-    public enum InputMethod
-    {
-        Controller,
-        Keyboard
-    }
-
-    /// <summary>
     /// Returns the English text with its speaker tag normalised. The lang argument is not read
     /// here, so the wording is never changed.
     /// </summary>

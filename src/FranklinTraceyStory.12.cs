@@ -24,7 +24,14 @@ public partial class FranklinTraceyStory : Script {
  return Game.IsControlJustPressed(GTA.Control.ScriptPadLeft);
  }
 
+ /// <summary>
+ /// Controller mode switches the yes/no prompt from the Y/N keys to Right/Left.
+ /// </summary>
  public enum InputMethod { Keyboard, Controller }
+ /// <summary>
+ /// Values are used as keys in textDb and listDb. English is the fallback for every lookup, so
+ /// every entry needs an English text.
+ /// </summary>
  public enum Language { English, UrduHindi, Punjabi, Italian, Russian, Portuguese, Tamil, Spanish, Polish, Persian, Arabic, Chinese, French, Marathi, Indonesian, Japanese, Bengali }
 
  /// <summary>

@@ -6,6 +6,8 @@ using GTA.UI;
 using NativeUI;
 using System.Windows.Forms;
 using System.Linq;
+using Control = GTA.Control;
+using Screen = GTA.UI.Screen;
 
 public partial class FranklinTraceyStory : Script
 {

@@ -10,6 +10,7 @@ using GTA.UI;
 using NativeUI;
 
 using Keys = System.Windows.Forms.Keys;
+using Screen = GTA.UI.Screen;
 
 public partial class FranklinTraceyStory : Script
 {
@@ -479,7 +480,7 @@ public partial class FranklinTraceyStory : Script
     {
         // Switching is blocked while any mission or activity is in a non-idle state. This must run
         // every tick, because disabled controls reset each frame.
-        bool active = missionStarted || activityStage != ActivityStage.Idle || sneakStage != SneakStage.Idle || jimmyMissionState != 0 || amandaMissionState != 0 || michaelMissionState != 0;
+        bool active = missionStarted || activityStage != ActivityStage.None || sneakStage != SneakStage.None || jimmyMissionState != 0 || amandaMissionState != 0 || michaelMissionState != 0;
         if (active) {
             Function.Call(Hash.DISABLE_CONTROL_ACTION, 0, 19, true); // Character wheel
             Function.Call(Hash.DISABLE_CONTROL_ACTION, 0, 20, true);
@@ -536,7 +537,7 @@ public partial class FranklinTraceyStory : Script
                     isMissionPed = true;
                     // Decoy-model peds are hidden only during the sneak activity and within 60
                     // metres of Tracey's house.
-                    if (sneakStage != SneakStage.Idle && p.Position.DistanceTo(traceyHomeBlipPos) < 60f) {
+                    if (sneakStage != SneakStage.None && p.Position.DistanceTo(traceyHomeBlipPos) < 60f) {
                         shouldHide = true;
                     }
                 }

@@ -16,7 +16,7 @@ public partial class FranklinTraceyStory : Script
     private UIMenu mainMenu;
     private const string PremiumUpgradeUrl = "https://shop.example/premium-edition/";
     private UIMenuItem itemTrust, itemFun, itemLove, itemOverall;
-    private string iniFile = "scripts\\FranklinTraceyStory.ini";
+    private string iniFile = Path.Combine("scripts", "FranklinTraceyStory.ini");
     private Keys configuredKey = Keys.H;
     private bool menuEnabled = true;
     
