@@ -103,11 +103,11 @@ public partial class FranklinTraceyStory : Script
                 if (Game.GameTime > michaelDialogueTimer && michaelDialogueStage < 5)
                 {
                     string[] insults = {
-                        "Michael: Aysi ki tysi, Franklin!",
-                        "Michael: Kuti ka bachy, tuny myri byti ka sath chaker chlaya!",
-                        "Michael: Tuny myry byty ko maar dia!",
-                        "Michael: Tuny myri biwi ko maar dia!",
-                        "Franklin: Ab tyri bari saale!"
+                        GetText("Michael_Chase_1"),
+                        GetText("Michael_Chase_2"),
+                        GetText("Michael_Chase_3"),
+                        GetText("Michael_Chase_4"),
+                        GetText("Michael_Chase_5")
                     };
                     Notification.PostTicker(insults[michaelDialogueStage], false, false);
                     michaelDialogueStage++;

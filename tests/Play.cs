@@ -28,6 +28,9 @@ static class Play
     public static FranklinTraceyStory Restart()
     {
         Host.NewWorld();
+        // Past the hours of her day invites and before those of her night visits, so that none
+        // comes unasked; her dates are still open.
+        Host.SetClock(21, 0);
         FranklinTraceyStory mod = new FranklinTraceyStory();
         Host.Frame();
         return mod;
@@ -55,10 +58,11 @@ static class Play
     public static void Go(string blip)
     {
         Assert.True(Host.Goto(blip), "no blip " + blip);
-        Host.Frame();
+        Host.Run(300);
     }
 
-    public static void Go(Vector3 position) { Host.Goto(position); Host.Frame(); }
+    // Moves the player, then runs the frames that the arrival sets off.
+    public static void Go(Vector3 position) { Host.Goto(position); Host.Run(300); }
 
     // Frames until the condition holds, for at most ms of game time.
     public static void Until(Func<bool> condition, int ms = 60000)
@@ -67,15 +71,28 @@ static class Play
         Assert.True(condition());
     }
 
-    // Opens the main menu and picks the item at each index in turn.
-    public static void Pick(params int[] path)
+    // Opens the main menu if it is closed, then moves down to each item in turn and picks it.
+    public static void Choose(params string[] items)
     {
         if (Host.Menu == null) Key(System.Windows.Forms.Keys.H);
-        foreach (int index in path)
+        foreach (string item in items)
         {
-            for (int i = 0; i < index; i++) Key(System.Windows.Forms.Keys.Down);
+            for (int i = 0; i < 20 && !Selected.Contains(item); i++) Key(System.Windows.Forms.Keys.Down);
             Key(System.Windows.Forms.Keys.Enter);
         }
+    }
+
+    public static string Selected => Host.Menu.Split('\n').First(l => l.StartsWith(" > "));
+
+    // Asks Tracey until she agrees: about one reply in three is an excuse.
+    public static void Invite(string activity)
+    {
+        for (int i = 0; i < 20 && Blip("Tracey House") == null; i++)
+        {
+            Choose("Activities", activity);
+            Host.Run(10100);
+        }
+        Assert.NotNull(Blip("Tracey House"));
     }
 
     public static Ped PedOf(string model) => World.GetAllPeds().LastOrDefault(p => p.Model.Hash == new Model(model).Hash);

@@ -92,9 +92,11 @@ namespace GTA
         public static void DrawMenu(string text) => drawnMenu = text;
 
         // One frame: the key events, then each script's tick, then the world steps on. A player who
-        // was dead at the start of the frame is alive again after it.
+        // was dead at the start of the frame is alive again after it. A frame takes a moment of real
+        // time too, as in the game, so the mod's dice, seeded from the clock, differ between frames.
         public static void Frame()
         {
+            System.Threading.Thread.Sleep(1);
             bool deadAtStart = Player.IsDead;
             drawnMenu = null;
             foreach (Script script in scripts.Where(s => s.running).ToList()) script.Frame(World.keys.ToList());
