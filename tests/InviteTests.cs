@@ -65,9 +65,9 @@ public class InviteTests
     }
 
     // A night visit invite at 22:00, taken, up to the moment Franklin is inside her house.
-    static void SneakIn(bool crouched)
+    static void SneakIn(bool crouched, int stats = 45, bool michael = false)
     {
-        Play.After(45, 45, 45, jimmy: true);
+        Play.After(stats, stats, stats, jimmy: true, amanda: michael, michael: michael);
         Host.SetClock(22, 0);
         Play.Until(() => Play.Shown("[ticker] Message From Tracey: "), 1000);
         Play.Key(Keys.Y);
@@ -77,17 +77,31 @@ public class InviteTests
         Play.Go("Tracey's House");
     }
 
-    [Fact]
-    public void CrouchedNightVisitInAndOutRaisesTheStats()
+    // In and out by the door, with a stop at her bed.
+    static void SneakOut()
     {
-        SneakIn(true);
         Play.Go(TraceysBed);
         Play.Until(() => Play.Blip("Exit") != null, 5000);
         Play.Go("Exit");
         Play.Go("Escape");
+    }
+
+    [Fact]
+    public void CrouchedNightVisitInAndOutRaisesTheStats()
+    {
+        SneakIn(true);
+        SneakOut();
         Assert.False(Play.Shown("Stay in Stealth"));
         Assert.True(Play.Shown("[ticker] Sneaked Out Successfully.\nTrust +"));
         Assert.Matches("TT=(4[89]|50)\nFN=\\1\nLV=\\1\n", Play.Ini);
+    }
+
+    [Fact]
+    public void StatsStopAtOneHundred()
+    {
+        SneakIn(false, 98, michael: true);
+        SneakOut();
+        Assert.Contains("TT=100\nFN=100\nLV=100\n", Play.Ini);
     }
 
     [Fact]
