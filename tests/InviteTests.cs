@@ -46,15 +46,13 @@ public class InviteTests
     public void RandomDayInviteIsTakenWithYAndTurnedDownWithNForTheDay()
     {
         Play.After(10, 10, 10);
-        Host.SetClock(8, 0);
-        Play.Until(() => Play.Shown("[ticker] Message From Tracey: "), 1500000);
+        Play.AwaitInvite(8, 1500000);
         Play.Key(Keys.Y);
         Assert.True(Play.Shown("[ticker] Franklin: Okay, I'm coming."));
         Assert.NotNull(Play.Blip("Tracey House"));
 
         Play.After(10, 10, 10);
-        Host.SetClock(8, 0);
-        Play.Until(() => Play.Shown("[ticker] Message From Tracey: "), 1500000);
+        Play.AwaitInvite(8, 1500000);
         Play.Key(Keys.N);
         Assert.True(Play.Shown("[ticker] Franklin: Not right now."));
         Assert.Null(Play.Blip("Tracey House"));
@@ -68,8 +66,7 @@ public class InviteTests
     static void SneakIn(bool crouched, int stats = 45, bool michael = false)
     {
         Play.After(stats, stats, stats, jimmy: true, amanda: michael, michael: michael);
-        Host.SetClock(22, 0);
-        Play.Until(() => Play.Shown("[ticker] Message From Tracey: "), 1000);
+        Play.AwaitInvite(22, 1000);
         Play.Key(Keys.Y);
         Assert.True(Play.Shown("[ticker] Tracey: Hurry up!"));
         if (crouched) Host.Crouch();

@@ -97,8 +97,7 @@ public class MenuTests
         Assert.Contains("InputMethod=Controller\n", Play.Ini);
         Play.Key(Keys.Back);
         Play.Key(Keys.Back);
-        Host.SetClock(22, 0);
-        Host.Run(300);
+        Play.AwaitInvite(22, 1000);
         Assert.True(Play.Shown("[subtitle] Press ~y~Right~w~ to accept or ~r~Left~w~ to reject"));
         Play.Key(Keys.Y);
         Assert.False(Play.Shown("Hurry up!"));

@@ -47,7 +47,6 @@ static class Play
 
     public static void Key(Keys key) { Host.Press(key); Host.Frame(); }
     public static void Button(GTA.Control control) { Host.Press(control); Host.Frame(); }
-    public static void Keys(params Keys[] keys) { foreach (Keys k in keys) Key(k); }
 
     public static int Mark => Host.Screen.Count;
     public static bool Shown(string text, int since = 0) => Host.Screen.Skip(since).Any(l => l.Contains(text));
@@ -63,6 +62,13 @@ static class Play
 
     // Moves the player, then runs the frames that the arrival sets off.
     public static void Go(Vector3 position) { Host.Goto(position); Host.Run(300); }
+
+    // Lets the clock run from the hour given until Tracey's message comes, for at most ms of game time.
+    public static void AwaitInvite(int hour, int ms)
+    {
+        Host.SetClock(hour, 0);
+        Until(() => Shown("[ticker] Message From Tracey: "), ms);
+    }
 
     // Frames until the condition holds, for at most ms of game time.
     public static void Until(Func<bool> condition, int ms = 60000)

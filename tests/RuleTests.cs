@@ -59,8 +59,7 @@ public class RuleTests
         Assert.True(Play.Shown("[ticker] You already have an active plan!"));
 
         Play.After(45, 45, 45, jimmy: true);
-        Host.SetClock(22, 0);
-        Host.Run(300);
+        Play.AwaitInvite(22, 1000);
         Play.Key(Keys.Y);
         Play.Choose("Activities", "Beach");
         Assert.True(Play.Shown("[ticker] You are busy with a request from Tracey!"));

@@ -263,18 +263,15 @@ namespace GTA
 
         public Weapon Current { get; private set; } = new Weapon(WeaponHash.Unarmed);
 
-        public Weapon Give(WeaponHash hash, int ammo, bool equipNow, bool isAmmoLoaded)
+        public void Give(WeaponHash hash, int ammo, bool equipNow, bool isAmmoLoaded)
         {
             owned.Add(hash);
             if (equipNow) Current = new Weapon(hash);
-            return new Weapon(hash);
         }
 
-        public bool Select(WeaponHash hash)
+        public void Select(WeaponHash hash)
         {
-            if (!owned.Contains(hash)) return false;
-            Current = new Weapon(hash);
-            return true;
+            if (owned.Contains(hash)) Current = new Weapon(hash);
         }
     }
 }

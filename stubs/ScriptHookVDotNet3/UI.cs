@@ -7,11 +7,7 @@ namespace GTA.UI
 
     public static class Notification
     {
-        public static int PostTicker(string message, bool isImportant, bool cacheMessage = true)
-        {
-            World.Show("[ticker] " + message);
-            return Host.Screen.Count;
-        }
+        public static void PostTicker(string message, bool isImportant, bool cacheMessage = true) => World.Show("[ticker] " + message);
     }
 
     public static class Screen
