@@ -69,8 +69,9 @@ namespace GTA.Native
                     if (a[0].Ped != null) a[0].Ped.drawables[a[1].Int] = a[2].Int;
                     return null;
                 case Hash.SET_PED_RANDOM_COMPONENT_VARIATION:
+                    Ped dressed = a[0].Ped;
                     Random rnd = new Random();
-                    for (int component = 0; a[0].Ped != null && component < 12; component++) a[0].Ped.drawables[component] = rnd.Next(0, 4);
+                    for (int component = 0; dressed != null && component < 12; component++) dressed.drawables[component] = rnd.Next(0, 4);
                     return null;
                 case Hash.TASK_FOLLOW_NAV_MESH_TO_COORD:
                 case Hash.TASK_GO_TO_COORD_ANY_MEANS:
