@@ -82,9 +82,9 @@ public partial class FranklinTraceyStory : Script
                 Function.Call(Hash.SET_ENTITY_PROOFS, jimmy.Handle, true, true, true, true, true, true, true, true);
                 Function.Call(Hash.SET_ENTITY_PROOFS, jimmyCar.Handle, true, true, true, true, true, true, true, true);
                 
-                // The last argument, 20, is the stopping distance. Arrival is checked separately
-                // in state 3 as within 10 m of jimmyDestPos.
-                jimmy.Task.DriveTo(jimmyCar, jimmyDestPos, 50.0f, VehicleDrivingFlags.StopForPeds | VehicleDrivingFlags.SwerveAroundAllVehicles, 20f);
+                // The last argument, 5, is the stopping distance, inside the 10 m of jimmyDestPos
+                // that state 3 checks for arrival.
+                jimmy.Task.DriveTo(jimmyCar, jimmyDestPos, 50.0f, VehicleDrivingFlags.StopForPeds | VehicleDrivingFlags.SwerveAroundAllVehicles, 5f);
 
                 jimmyMissionState = 3;
             }
@@ -293,6 +293,7 @@ public partial class FranklinTraceyStory : Script
                     tracey.Health = 200;
                     Function.Call(Hash.CLEAR_PED_BLOOD_DAMAGE, tracey.Handle);
                     Function.Call(Hash.REQUEST_ANIM_SET, "move_m@drunk@verydrunk");
+                    for (int i = 0; i < 20 && !Function.Call<bool>(Hash.HAS_ANIM_SET_LOADED, "move_m@drunk@verydrunk"); i++) Script.Wait(50);
                     Function.Call(Hash.SET_PED_MOVEMENT_CLIPSET, tracey.Handle, "move_m@drunk@verydrunk", 1.0f);
                     tracey.Task.ClearAll();
                     // Following 1 m behind the player (offset 0, -1, 0), together with group

@@ -325,6 +325,8 @@ public partial class FranklinTraceyStory : Script
                     // when he spawned, lets him keep walking off after the script lets go of him.
                     michael.Task.FollowNavMeshTo(michaelDisappearCoord);
                     michael.MarkAsNoLongerNeeded();
+                    // Dropped here so the cleanup below does not delete him mid-walk.
+                    michael = null;
                 }
                 CleanupSneakMission();
             }
@@ -497,10 +499,12 @@ public partial class FranklinTraceyStory : Script
         nextInviteCheck = Game.GameTime + 10000;
 
         // Taux d'occurrence de 5%
-        if (new Random().Next(0, 100) < 5)
+        // One generator serves both draws: two made in the same millisecond share a seed.
+        Random rnd = new Random();
+        if (rnd.Next(0, 100) < 5)
         {
             string[] acts = { "Beach", "Long Drive", "Cinema" };
-            pendingInviteActivity = acts[new Random().Next(acts.Length)];
+            pendingInviteActivity = acts[rnd.Next(acts.Length)];
             string msg = GetRandomText("Random_Invites").Replace("{ACT}", pendingInviteActivity);
 
             Notification.PostTicker(GetText("Msg_MessageFromTracey") + msg, false, false);

@@ -268,25 +268,25 @@ public partial class FranklinTraceyStory : Script
                                 availableDemands.Add("Walk");
                             }
                             activityStage = ActivityStage.GoingToLocation;
-                        }
-                        else if (currentActivity == "Cinema")
-                        {
-                            activityBlip = World.CreateBlip(cinemaDriveCoord);
-                            activityBlip.Name = "Cinema";
-                            activityBlip.Color = BlipColor.Yellow;
-                            activityBlip.ShowRoute = true;
-                            activityStage = ActivityStage.GoingToLocation;
-                        }
-                        else if (currentActivity == "Long Drive")
-                        {
-                            // The long drive skips the travel and on-site stages. A zero end time
-                            // means the timer starts on the first tick the player spends in a
-                            // vehicle.
-                            availableDemands.Clear();
-                            currentDemand = "LongDrive";
-                            demandEndTime = 0;
-                            demandSetupDone = true;
-                            activityStage = ActivityStage.DoingDemand;
+                            if (currentActivity == "Cinema")
+                            {
+                                activityBlip = World.CreateBlip(cinemaDriveCoord);
+                                activityBlip.Name = "Cinema";
+                                activityBlip.Color = BlipColor.Yellow;
+                                activityBlip.ShowRoute = true;
+                                activityStage = ActivityStage.GoingToLocation;
+                            }
+                            else if (currentActivity == "Long Drive")
+                            {
+                                // The long drive skips the travel and on-site stages. A zero end
+                                // time means the timer starts on the first tick the player spends
+                                // in a vehicle.
+                                availableDemands.Clear();
+                                currentDemand = "LongDrive";
+                                demandEndTime = 0;
+                                demandSetupDone = true;
+                                activityStage = ActivityStage.DoingDemand;
+                            }
                         }
                     }
                     break;

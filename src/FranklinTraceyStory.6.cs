@@ -198,7 +198,8 @@ public partial class FranklinTraceyStory : Script
                     
                     // Force drunk walk and heavy injuries
                     Function.Call(Hash.REQUEST_ANIM_SET, "move_m@drunk@verydrunk");
-                    // The clipset is set right after the request, without waiting for it to load.
+                    // The clipset is set once the set has loaded, or after about 1 s.
+                    for (int i = 0; i < 20 && !Function.Call<bool>(Hash.HAS_ANIM_SET_LOADED, "move_m@drunk@verydrunk"); i++) Script.Wait(50);
                     Function.Call(Hash.SET_PED_MOVEMENT_CLIPSET, tracey.Handle, "move_m@drunk@verydrunk", 1.0f);
                     Function.Call(Hash.APPLY_PED_DAMAGE_PACK, tracey.Handle, "BigHitByVehicle", 0.0f, 1.0f);
                     Function.Call(Hash.APPLY_PED_BLOOD, tracey.Handle, 3, 0f, 0f, 0f, "wound_sheet");
@@ -250,7 +251,7 @@ public partial class FranklinTraceyStory : Script
 
              // Hospital leg starts only when Tracey sits in the same vehicle as the player. Being
              // in some other car does not count.
-             if (player.IsInVehicle() && tracey.IsInVehicle() && tracey.CurrentVehicle == player.CurrentVehicle) {
+             if (player.IsInVehicle() && tracey != null && tracey.IsInVehicle() && tracey.CurrentVehicle == player.CurrentVehicle) {
                  Screen.ShowSubtitle(GetText("Sub_BringHospital"), 5000);
                  if (activityBlip != null) activityBlip.Delete();
                  activityBlip = World.CreateBlip(hospitalDrivePos);
@@ -354,8 +355,8 @@ public partial class FranklinTraceyStory : Script
             RelationshipGroup rg = World.AddRelationshipGroup("AMANDA_GUARDS");
             // Relationship 5 is set in both directions so the guards and the player's group treat
             // each other as hostile.
-            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, rg.Hash, Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player));
-            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player), rg.Hash);
+            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, rg.Hash, Game.Player.Character.RelationshipGroup.Hash);
+            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Game.Player.Character.RelationshipGroup.Hash, rg.Hash);
 
             // Exactly 2 Guards at car
             Vector3[] guardSpots = { amandaGuard1, amandaGuard2 };
@@ -470,8 +471,8 @@ public partial class FranklinTraceyStory : Script
             
             RelationshipGroup rg = World.AddRelationshipGroup("BOSS_AMANDA");
             amanda.RelationshipGroup = rg;
-            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, rg.Hash, Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player));
-            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player), rg.Hash);
+            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, rg.Hash, Game.Player.Character.RelationshipGroup.Hash);
+            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Game.Player.Character.RelationshipGroup.Hash, rg.Hash);
             amanda.Task.Combat(Game.Player.Character);
         }
     }

@@ -49,8 +49,8 @@ public partial class FranklinTraceyStory : Script
                 // are hostile to each other.
                 RelationshipGroup michaelGroup = World.AddRelationshipGroup("BOSS_MICHAEL");
                 bossMichael.RelationshipGroup = michaelGroup;
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, michaelGroup.Hash, Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player));
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player), michaelGroup.Hash);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, michaelGroup.Hash, Game.Player.Character.RelationshipGroup.Hash);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Game.Player.Character.RelationshipGroup.Hash, michaelGroup.Hash);
             }
         }
     }
@@ -76,9 +76,9 @@ public partial class FranklinTraceyStory : Script
                      Function.Call(Hash.SET_ENTITY_PROOFS, bossMichael, true, true, true, true, true, true, true, true);
                      Function.Call(Hash.SET_ENTITY_PROOFS, michaelCar, true, true, true, true, true, true, true, true);
                      
-                      // Speed 50 with a 20-unit stop range; state 2 triggers the crash at 15
-                      // units, so this relies on the drive ending close enough to the crash point.
-                      bossMichael.Task.DriveTo(michaelCar, michaelCrashPos, 50f, VehicleDrivingFlags.StopForPeds | VehicleDrivingFlags.SwerveAroundAllVehicles, 20f);
+                      // Speed 50 with a 5-unit stop range, inside the 15 units at which state 2
+                      // triggers the crash.
+                      bossMichael.Task.DriveTo(michaelCar, michaelCrashPos, 50f, VehicleDrivingFlags.StopForPeds | VehicleDrivingFlags.SwerveAroundAllVehicles, 5f);
                      
                      Screen.ShowSubtitle(GetText("Sub_FollowAttackMichael"), 10000);
                      
@@ -136,9 +136,9 @@ public partial class FranklinTraceyStory : Script
         {
             if (bossMichael != null && bossMichael.Exists())
             {
-                // FleeFrom is reissued every tick Michael is on foot while the player is still
-                // driving.
-                if (!bossMichael.IsInVehicle())
+                // FleeFrom is issued once Michael is on foot, and again only if he stops fleeing
+                // while the player is still driving.
+                if (!bossMichael.IsInVehicle() && !bossMichael.IsFleeing)
                 {
                     bossMichael.Task.FleeFrom(player, -1);
                     if (activityBlip != null) activityBlip.Color = BlipColor.Blue;
@@ -204,7 +204,8 @@ public partial class FranklinTraceyStory : Script
             {
                 if (bossMichael.IsDead)
                 {
-                    Screen.ShowSubtitle(GetText("Sub_MichaelDead"), 5000);
+                    // A ticker, so the subtitle below does not replace it in the same tick.
+                    Notification.PostTicker(GetText("Sub_MichaelDead"), false, false);
                     
                     if (activityBlip != null) activityBlip.Delete();
 
@@ -239,6 +240,9 @@ public partial class FranklinTraceyStory : Script
                  if (tracey == null || !tracey.Exists())
                  {
                      SpawnMichaelTraceyRagdoll();
+                     // A model that did not load in time leaves her unspawned; the next tick tries
+                     // again.
+                     if (tracey == null || !tracey.Exists()) return;
                      
                      // Add blip to Tracey when approached
                      if (activityBlip != null) activityBlip.Delete();
@@ -263,6 +267,7 @@ public partial class FranklinTraceyStory : Script
                             tracey.Resurrect();
                             tracey.Health = 200;
                             Function.Call(Hash.REQUEST_ANIM_SET, "move_m@drunk@verydrunk");
+                            for (int i = 0; i < 20 && !Function.Call<bool>(Hash.HAS_ANIM_SET_LOADED, "move_m@drunk@verydrunk"); i++) Script.Wait(50);
                             Function.Call(Hash.SET_PED_MOVEMENT_CLIPSET, tracey, "move_m@drunk@verydrunk", 1.0f);
                             
                             Function.Call(Hash.APPLY_PED_DAMAGE_PACK, tracey, "BigHitByVehicle", 0.0f, 1.0f);
@@ -448,8 +453,8 @@ public partial class FranklinTraceyStory : Script
         if (pedModel.IsLoaded)
         {
             RelationshipGroup mikeGuardsGroup = World.AddRelationshipGroup("MICHAEL_GROUND_GUARDS");
-            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, mikeGuardsGroup.Hash, Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player));
-            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player), mikeGuardsGroup.Hash);
+            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, mikeGuardsGroup.Hash, Game.Player.Character.RelationshipGroup.Hash);
+            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Game.Player.Character.RelationshipGroup.Hash, mikeGuardsGroup.Hash);
             // Relationship 0 makes the guards companions so they do not fight each other, while
             // they hate the player's group.
             Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, mikeGuardsGroup.Hash, mikeGuardsGroup.Hash);

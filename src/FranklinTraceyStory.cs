@@ -290,16 +290,17 @@ public partial class FranklinTraceyStory : Script
     }
 
     /// <summary>
-    /// Rebuilds the whole menu tree from the current state. Items are cleared first so repeated
-    /// calls do not stack entries. Submenus are added to the pool again on each call.
+    /// Rebuilds the whole menu tree from the current state. Items are cleared and the pool is made
+    /// anew first, so repeated calls do not stack entries or keep earlier submenus.
     /// </summary>
     private void UpdateMenuForState()
     {
         try
         {
-            // Only the main menu's items are cleared. Earlier submenus stay registered in the
-            // pool.
+            // Earlier submenus go with the old pool.
             mainMenu.MenuItems.Clear();
+            _menuPool = new MenuPool();
+            _menuPool.Add(mainMenu);
 
             // Until the rescue finishes, the only extra entry is a locked placeholder. Settings
             // and the upgrade page stay reachable either way.

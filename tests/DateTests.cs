@@ -50,7 +50,7 @@ public class DateTests
         Play.After(10, 10, 10);
         Play.Invite("Long Drive");
         Play.Go("Tracey House");
-        Assert.True(Play.Shown("[subtitle] ~y~Get inside a Vehicle"));
+        Assert.False(Play.Shown("[subtitle] ~y~Get inside a Vehicle"));
         Host.Enter();
         Play.Until(() => Play.Shown("Tracey: Let's just drive for a bit."), 1000);
         Play.Until(() => Play.Blip("Tracey House") != null, 181000);
@@ -63,6 +63,7 @@ public class DateTests
         Play.After(10, 10, 10);
         Play.Invite("Cinema");
         Play.Go("Tracey House");
+        Assert.Null(Play.Blip("Cinema"));
         Host.Enter();
         Play.Until(() => Play.Blip("Cinema") != null, 1000);
         Play.Go("Cinema");

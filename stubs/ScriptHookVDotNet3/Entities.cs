@@ -120,7 +120,7 @@ namespace GTA
         internal VehicleSeat enterSeat;
         internal bool leaving;
         internal Vector3? moveTarget;
-        internal float moveSpeed;
+        internal float moveSpeed, moveRadius;
         internal bool driving;
         internal bool inGroup;
         internal readonly Dictionary<int, int> drawables = new Dictionary<int, int>();
@@ -138,6 +138,7 @@ namespace GTA
         public bool KeepTaskWhenMarkedAsNoLongerNeeded { get; set; }
         public bool CanRagdoll { get; set; } = true;
         public bool IsInGroup => inGroup;
+        public bool IsFleeing { get; internal set; }
         public bool IsShooting => World.shooting && this == World.player.Character;
 
         public Vehicle CurrentVehicle { get; private set; }
@@ -188,9 +189,10 @@ namespace GTA
             if (mover == null) return;
             Vector3 toTarget = moveTarget.Value - mover.Position;
             float step = moveSpeed * seconds;
-            if (toTarget.Length() <= step)
+            // A move ends at its stopping distance from the target, or where it is if already inside it.
+            if (toTarget.Length() - moveRadius <= step)
             {
-                mover.Position = moveTarget.Value;
+                if (toTarget.Length() > moveRadius) mover.Position = moveTarget.Value - toTarget.Normalized * moveRadius;
                 moveTarget = null;
             }
             else
@@ -199,11 +201,12 @@ namespace GTA
             }
         }
 
-        internal void MoveTo(Vector3 target, float speed, bool drive)
+        internal void MoveTo(Vector3 target, float speed, bool drive, float radius = 0f)
         {
             moveTarget = target;
             moveSpeed = speed;
             driving = drive;
+            moveRadius = radius;
         }
 
         public override void Delete()
@@ -229,7 +232,7 @@ namespace GTA
 
         public void LeaveVehicle(LeaveVehicleFlags flags = LeaveVehicleFlags.None) => ped.leaving = true;
 
-        public void DriveTo(Vehicle vehicle, Vector3 target, float speed, VehicleDrivingFlags flags, float radius) => ped.MoveTo(target, speed, true);
+        public void DriveTo(Vehicle vehicle, Vector3 target, float speed, VehicleDrivingFlags flags, float radius) => ped.MoveTo(target, speed, true, radius);
 
         public void FollowNavMeshTo(Vector3 target, float? moveBlendRatio = null, int timeout = -1, float distanceToSlide = 0.25f) => ped.MoveTo(target, World.WalkSpeed, false);
 
@@ -237,11 +240,13 @@ namespace GTA
         {
             ped.moveTarget = null;
             ped.enterTarget = null;
+            ped.IsFleeing = false;
         }
 
-        // Fights, flights, looks and animations change nothing that can be seen here.
+        // A flight only marks the ped as fleeing; fights, looks and animations change nothing that
+        // can be seen here.
         public void Combat(Ped target, TaskCombatFlags flags = TaskCombatFlags.None, TaskThreatResponseFlags threatFlags = 0) { }
-        public void FleeFrom(Ped ped, int duration = -1) { }
+        public void FleeFrom(Ped ped, int duration = -1) => this.ped.IsFleeing = true;
         public void LookAt(Entity entity, int duration = -1) { }
         public void PlayAnimation(string dict, string name, float speed, int duration, AnimationFlags flags) { }
     }
