@@ -274,7 +274,6 @@ public partial class FranklinTraceyStory : Script
                                 activityBlip.Name = "Cinema";
                                 activityBlip.Color = BlipColor.Yellow;
                                 activityBlip.ShowRoute = true;
-                                activityStage = ActivityStage.GoingToLocation;
                             }
                             else if (currentActivity == "Long Drive")
                             {

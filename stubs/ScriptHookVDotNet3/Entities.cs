@@ -188,11 +188,11 @@ namespace GTA
             Entity mover = driving ? (Entity)CurrentVehicle : (CurrentVehicle == null ? this : null);
             if (mover == null) return;
             Vector3 toTarget = moveTarget.Value - mover.Position;
-            float step = moveSpeed * seconds;
+            float distance = toTarget.Length(), step = moveSpeed * seconds;
             // A move ends at its stopping distance from the target, or where it is if already inside it.
-            if (toTarget.Length() - moveRadius <= step)
+            if (distance - moveRadius <= step)
             {
-                if (toTarget.Length() > moveRadius) mover.Position = moveTarget.Value - toTarget.Normalized * moveRadius;
+                if (distance > moveRadius) mover.Position = moveTarget.Value - toTarget.Normalized * moveRadius;
                 moveTarget = null;
             }
             else
