@@ -1,8 +1,3 @@
-using GTA;
-using GTA.Native;
-using GTA.UI;
-using System.Windows.Forms;
-
 internal sealed class FnvHash {
     /// <summary>
     /// Null input returns 0 instead of the offset basis 2166136261. Each char is XORed in before

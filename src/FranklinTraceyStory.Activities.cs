@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using GTA;
 using GTA.Math;
 using GTA.Native;
-using GTA.UI;
-using NativeUI;
 using System.Windows.Forms;
 
 public partial class FranklinTraceyStory : Script

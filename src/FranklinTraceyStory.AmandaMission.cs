@@ -1,15 +1,9 @@
 using System;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 
 using GTA;
 using GTA.Math;
 using GTA.Native;
 using GTA.UI;
-using NativeUI;
-
-using Keys = System.Windows.Forms.Keys;
 using Screen = GTA.UI.Screen;
 
 public partial class FranklinTraceyStory : Script

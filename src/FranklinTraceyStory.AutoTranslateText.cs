@@ -1,9 +1,4 @@
-using System.Windows.Forms;
 using GTA;
-using GTA.Math;
-using GTA.Native;
-using GTA.UI;
-using NativeUI;
 
 public partial class FranklinTraceyStory : Script
 {

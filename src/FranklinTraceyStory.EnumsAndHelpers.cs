@@ -1,6 +1,4 @@
 using GTA;
-using GTA.Native;
-using GTA.Math;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

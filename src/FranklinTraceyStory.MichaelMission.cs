@@ -1,7 +1,4 @@
 using System;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 using GTA;
 using GTA.Math;
 using GTA.Native;

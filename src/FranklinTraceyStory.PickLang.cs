@@ -1,11 +1,3 @@
-using System.Drawing.Imaging;
-using System.Windows.Forms;
-using GTA;
-using GTA.Math;
-using GTA.Native;
-using GTA.UI;
-using NativeUI;
-
 public partial class FranklinTraceyStory : GTA.Script
 {
     /// <summary>

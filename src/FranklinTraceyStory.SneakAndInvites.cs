@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using GTA;
 using GTA.Math;
 using GTA.UI;

@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GTA;
-using GTA.UI;
-using System.Windows.Forms;
-using GTA.Native;
-using GTA.Math;
-using NativeUI;
 using System.Linq;
 
 public partial class FranklinTraceyStory : Script

@@ -1,9 +1,7 @@
 using System;
 using GTA;
-using GTA.Math;
 using GTA.Native;
 using GTA.UI;
-using NativeUI;
 using System.Windows.Forms;
 using System.Linq;
 using Control = GTA.Control;

@@ -1,11 +1,5 @@
 using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Forms;
 using GTA;
-using GTA.Math;
-using GTA.Native;
-using GTA.UI;
-using NativeUI;
 
 public partial class FranklinTraceyStory : Script
 {

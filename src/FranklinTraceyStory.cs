@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using GTA;
-using GTA.UI;
-using GTA.Native;
 using GTA.Math;
 using NativeUI;
-using Font = GTA.UI.Font;
 
 public partial class FranklinTraceyStory : Script
 {

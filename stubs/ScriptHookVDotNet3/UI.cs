@@ -2,9 +2,6 @@
 // printed on standard output and kept in Host.Screen; sounds and fades change nothing here.
 namespace GTA.UI
 {
-    // Named by the mod's using alias only.
-    public enum Font { }
-
     public static class Notification
     {
         public static void PostTicker(string message, bool isImportant, bool cacheMessage = true) => World.Show("[ticker] " + message);
