@@ -368,7 +368,7 @@ public partial class FranklinTraceyStory : Script
                     
                     if (tracey != null && tracey.Exists())
                     {
-                        Function.Call((Hash)0xAA74EC0CB0AAEA2C, tracey, 0.0f);
+                        Function.Call(Hash.RESET_PED_MOVEMENT_CLIPSET, tracey, 0.0f);
                         Function.Call(Hash.CLEAR_PED_BLOOD_DAMAGE, tracey);
                         Function.Call(Hash.RESET_PED_VISIBLE_DAMAGE, tracey);
                     }

@@ -287,7 +287,7 @@ public partial class FranklinTraceyStory : Script
             tracey.IsInvincible = true; 
             Function.Call(Hash.SET_ENTITY_PROOFS, tracey.Handle, true, true, true, true, true, true, true, true); 
             Function.Call(Hash.SET_PED_CAN_BE_TARGETTED, tracey.Handle, false);  
-            Function.Call(unchecked((Hash)0xC8A9481A01E63C28), tracey.Handle, 0);
+            Function.Call((Hash)0xC8A9481A01E63C28, tracey.Handle, 0);
 
             PlayAmbientAnim(tracey, "random@escape_panic_female", "panic", 1.0f);
         }
