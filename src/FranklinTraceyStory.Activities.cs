@@ -484,8 +484,8 @@ public partial class FranklinTraceyStory : Script
                     // A zero end time is the sentinel for "timer not started".
                     if (demandEndTime == 0)
                     {
-                        int tyDuration = new Random().Next(60000, 180000); // 1-3 min
-                        demandEndTime = Game.GameTime + tyDuration;
+                        int duration = new Random().Next(60000, 180000); // 1-3 min
+                        demandEndTime = Game.GameTime + duration;
                         GTA.UI.Notification.PostTicker(GetText("LongDrive_Start"), false, false);
                     }
 
